@@ -43,7 +43,8 @@ public static class Play
 	}
 
 	/// <summary>
-	/// wait SECONDS, click X Y, back, hit TAG (each runs the frames it takes), or show.
+	/// wait SECONDS, click X Y, back, hit TAG, or show. A click, back or hit takes its frame and the next,
+	/// so that show then holds the screen it led to.
 	/// </summary>
 	public static void Command(string line)
 	{
@@ -79,6 +80,7 @@ public static class Play
 				Console.WriteLine("unknown command: " + line);
 				return;
 		}
+		Host.Frame(FrameStep);
 		Host.Frame(FrameStep);
 	}
 
