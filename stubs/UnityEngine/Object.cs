@@ -57,9 +57,11 @@ namespace UnityEngine
 		public static Object FindObjectOfType(Type type)
 		{
 			foreach (GameObject go in GameObject.scene)
-				foreach (Component c in go.components)
-					if (type.IsInstanceOfType(c) && c)
-						return c;
+			{
+				Component c = go.GetComponent(type);
+				if (c)
+					return c;
+			}
 			return null;
 		}
 
