@@ -35,14 +35,12 @@ public class GameManager : MonoBehaviour {
 	
 	public void Awake()
     {   
-		// Every stored preference is cleared on each Awake, before the unlock count below is read.
-		PlayerPrefs.DeleteAll();
-		
        	// Only one GameManager lives across scene loads. A later copy destroys itself, so the
        	// first keeps its state handlers, coroutines and progress.
        	if (current != null && current != this)
        	{
          	Destroy(gameObject);
+         	return;
        	}
        	else
       	{

@@ -13,6 +13,7 @@ public class GameTests
 	public GameTests()
 	{
 		System.Console.SetOut(output);
+		PlayerPrefs.DeleteAll();
 		Play.Boot();
 	}
 
@@ -142,6 +143,10 @@ public class GameTests
 		Assert.True(PlayerScript.Instance.distanceCovered > 0);
 
 		Run("click 52 64", "click 594 285", "wait 1.1", "click 778 185", "wait 1.1");
+		Assert.Equal(GAME_STATE.INGAME, State);
+		// The next launch keeps what was saved: no first help again.
+		Play.Boot();
+		Run("wait 1", "click 778 185", "wait 1.1");
 		Assert.Equal(GAME_STATE.INGAME, State);
 	}
 

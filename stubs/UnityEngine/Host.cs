@@ -100,7 +100,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// A fresh start: every object gone, the clock at 0 and the time scale at 1.
+		/// A fresh start: every object gone, the clock at 0 and the time scale at 1. The saved
+		/// preferences stay, as a device keeps them between launches.
 		/// </summary>
 		public static void Reset()
 		{
@@ -108,7 +109,6 @@ namespace UnityEngine
 				go.DestroyNow();
 			routines.Clear();
 			toDestroy.Clear();
-			PlayerPrefs.values.Clear();
 			GUI.screen.Clear();
 			Time.time = 0f;
 			Time.timeScale = 1f;
