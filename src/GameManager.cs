@@ -412,7 +412,7 @@ public class GameManager : MonoBehaviour {
 	{
 		GameStates.SetCurrent_State_TO(GAME_STATE.LOADING);
 		SharedInstance.isGamePause = true;
-		Application.LoadLevel(levelName+"");
+		Application.LoadLevel(levelName);
 		StartCoroutine(loadingDelay(1f, levelName));
 	}
 	
