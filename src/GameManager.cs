@@ -165,15 +165,15 @@ public class GameManager : MonoBehaviour {
 			// scaled time, so at 0 the wait would never end.
 			Time.timeScale = 1;
 		 	// isGamePause stays true for 0.4 s of game time after the switch to INGAME.
-		 	StartCoroutine(waitfor2Sec());
+		 	StartCoroutine(waitToUnpause());
 			GameStates.SetCurrent_State_TO(GAME_STATE.INGAME);
 		}
 	}
 	
 	/// <summary>
-	/// Waits 0.4 s, not two.
+	/// Ends the pause 0.4 s after the first help closes.
 	/// </summary>
-	private IEnumerator waitfor2Sec()
+	private IEnumerator waitToUnpause()
 	{
 		yield return new WaitForSeconds (0.4f);
 		isGamePause = false;
