@@ -22,7 +22,7 @@ public class GameManager : MonoBehaviour {
 	public int selectedLevelNo = 1;
 	public bool isGamePause = false;
 	
-	Color col1 = new Color(1.0f,1.0f,1.0f);
+	Color levelNumberColor = new Color(1.0f,1.0f,1.0f);
 	private int groupfirstposition = 0;
 	private int groupsecondposition = 960;
 	public int helpcount = 0;
@@ -466,7 +466,7 @@ public class GameManager : MonoBehaviour {
 			// only when totalunlockedLevels ≥ n, and otherwise a lock image is drawn in its slot.
 			loadLevel(selectedLevelNo+"");
 		}		
-		gui.Label(157.0F, 227.0f, 100.0f, 107.0f, "1", 62, col1);
+		gui.Label(157.0F, 227.0f, 100.0f, 107.0f, "1", 62, levelNumberColor);
 		
 		if(totalunlockedLevels >= 2)
 		{
@@ -476,7 +476,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo=2;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(310.0F, 227.0f, 100.0f, 101.0f, "2", 55, col1);
+			gui.Label(310.0F, 227.0f, 100.0f, 101.0f, "2", 55, levelNumberColor);
 		}
 		else
 		{
@@ -490,7 +490,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 3;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(467.0F, 227.0f, 100.0f, 101.0f, "3", 55, col1);
+			gui.Label(467.0F, 227.0f, 100.0f, 101.0f, "3", 55, levelNumberColor);
 		}
 		else
 		{	
@@ -504,7 +504,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 4;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(619.0F, 227.0f, 100.0f, 101.0f, "4", 55, col1);
+			gui.Label(619.0F, 227.0f, 100.0f, 101.0f, "4", 55, levelNumberColor);
 		}
 		else
 		{
@@ -518,7 +518,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 5;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(773.0F, 227.0f, 100.0f, 101.0f, "5", 55, col1);
+			gui.Label(773.0F, 227.0f, 100.0f, 101.0f, "5", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -533,7 +533,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 6;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(157.0F, 403.0f, 100.0f, 101.0f, "6", 55, col1);
+			gui.Label(157.0F, 403.0f, 100.0f, 101.0f, "6", 55, levelNumberColor);
 		}
 		else
 		{		
@@ -547,7 +547,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 7;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(310.0F, 403.0f, 100.0f, 101.0f, "7", 55, col1);
+			gui.Label(310.0F, 403.0f, 100.0f, 101.0f, "7", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -561,7 +561,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 8;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(467.0F, 403.0f, 100.0f, 101.0f, "8", 55, col1);
+			gui.Label(467.0F, 403.0f, 100.0f, 101.0f, "8", 55, levelNumberColor);
 		}
 		else
 		{
@@ -575,7 +575,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 9;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(619.0F, 403.0f, 100.0f, 101.0f, "9", 55, col1);
+			gui.Label(619.0F, 403.0f, 100.0f, 101.0f, "9", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -589,7 +589,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 10;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(760.0F, 403.0f, 100.0f, 101.0f, "10", 55, col1);
+			gui.Label(760.0F, 403.0f, 100.0f, 101.0f, "10", 55, levelNumberColor);
 		}
 		else
 		{
@@ -610,7 +610,7 @@ public class GameManager : MonoBehaviour {
 				loadLevel(selectedLevelNo+"");
 
 			}		
-			gui.Label(159.0F, 227.0f, 100.0f, 101.0f, "11", 60, col1);
+			gui.Label(159.0F, 227.0f, 100.0f, 101.0f, "11", 60, levelNumberColor);
 		}
 		else
 		{			
@@ -624,7 +624,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo=12;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(307.0F, 227.0f, 100.0f, 101.0f, "12", 55, col1);
+			gui.Label(307.0F, 227.0f, 100.0f, 101.0f, "12", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -638,7 +638,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 13;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(464.0F, 227.0f, 100.0f, 101.0f, "13", 55, col1);
+			gui.Label(464.0F, 227.0f, 100.0f, 101.0f, "13", 55, levelNumberColor);
 		}
 		else
 		{
@@ -652,7 +652,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 14;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(616.0F, 227.0f, 100.0f, 101.0f, "14", 55, col1);
+			gui.Label(616.0F, 227.0f, 100.0f, 101.0f, "14", 55, levelNumberColor);
 		}
 		else
 		{
@@ -666,7 +666,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 15;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(770.0F, 227.0f, 100.0f, 101.0f, "15", 55, col1);			
+			gui.Label(770.0F, 227.0f, 100.0f, 101.0f, "15", 55, levelNumberColor);			
 		}
 		else
 		{
@@ -680,7 +680,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 16;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(154.0F, 403.0f, 100.0f, 101.0f, "16", 55, col1);
+			gui.Label(154.0F, 403.0f, 100.0f, 101.0f, "16", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -694,7 +694,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 17;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(307.0F, 403.0f, 100.0f, 101.0f, "17", 55, col1);
+			gui.Label(307.0F, 403.0f, 100.0f, 101.0f, "17", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -708,7 +708,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 18;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(464.0F, 403.0f, 100.0f, 101.0f, "18", 55, col1);
+			gui.Label(464.0F, 403.0f, 100.0f, 101.0f, "18", 55, levelNumberColor);
 		}
 		else
 		{			
@@ -722,7 +722,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo = 19;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(616.0F, 403.0f, 100.0f, 101.0f, "19", 55, col1); 
+			gui.Label(616.0F, 403.0f, 100.0f, 101.0f, "19", 55, levelNumberColor); 
 		}
 		else
 		{			
@@ -736,7 +736,7 @@ public class GameManager : MonoBehaviour {
 				selectedLevelNo=20;
 				loadLevel(selectedLevelNo+"");
 			}
-			gui.Label(750.0F, 403.0f, 100.0f, 101.0f, "20", 55, col1);
+			gui.Label(750.0F, 403.0f, 100.0f, 101.0f, "20", 55, levelNumberColor);
 		}
 		else
 		{			
