@@ -836,15 +836,15 @@ public class GameManager : MonoBehaviour {
 	}
 	
 	
-	private bool calladOnce;
+	private bool loseSoundPlayed;
 	
 	private void GameDecision()
 	{
-		// The lose sound plays once per visit. Both exits reset calladOnce so the next loss plays
+		// The lose sound plays once per visit. Both exits reset loseSoundPlayed so the next loss plays
 		// it again.
-		if(!calladOnce)
+		if(!loseSoundPlayed)
 		{
-			calladOnce = true;
+			loseSoundPlayed = true;
 			MySound.playSound(SOUND_CLIP.LOSE,transform,false);
 		}
 		gui.DrawTexture(0,0,960,640,IMAGE_TYPE.TRANSPERANT_BG);
@@ -858,7 +858,7 @@ public class GameManager : MonoBehaviour {
         {
 			Time.timeScale = 1;
 			isYouWin = false;
-			calladOnce = false;
+			loseSoundPlayed = false;
 			GameStates.SetCurrent_State_TO(GAME_STATE.LOADING);
 			loadLevel("MainMenu");
         }
@@ -866,7 +866,7 @@ public class GameManager : MonoBehaviour {
         {			
 			Time.timeScale = 1;
 			isYouWin = false;
-			calladOnce = false;
+			loseSoundPlayed = false;
 			// Play again reloads whatever scene is currently loaded.
 			loadLevel(Application.loadedLevelName);
         }
