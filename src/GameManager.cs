@@ -136,7 +136,7 @@ public class GameManager : MonoBehaviour {
         GameStates.RegisterStates(GAME_STATE.MAIN_MENU,	new CurrentState(MainMenu));
 		GameStates.RegisterStates(GAME_STATE.AFTERSPLASH,	new CurrentState(AfterSplash));
 		GameStates.RegisterStates(GAME_STATE.FIRSTHELP, new CurrentState(FirstHelp));
-		GameStates.RegisterStates(GAME_STATE.HELP,	new CurrentState(Help1));
+		GameStates.RegisterStates(GAME_STATE.HELP,	new CurrentState(Help));
 		GameStates.RegisterStates(GAME_STATE.INGAME,	new CurrentState(InGame));
 		GameStates.RegisterStates(GAME_STATE.LOADING,	new CurrentState(Loading));
 		GameStates.RegisterStates(GAME_STATE.LEVELSELECTION,	new CurrentState(LevelSelection));
@@ -375,7 +375,7 @@ public class GameManager : MonoBehaviour {
 		}
     }
 	
-	private void Help1()
+	private void Help()
 	{
 		gui.DrawTexture(0,0,960,640,IMAGE_TYPE.TRANSPERANT_BG);
 		gui.DrawTexture(177,150, 599,343,IMAGE_TYPE.TEXT_HELP);//Popup
